@@ -1,0 +1,10 @@
+namespace DataDynamics.Reports.Extensibility.Rendering.Components
+{
+	public interface IReportItemContainer
+	{
+		DataDynamics.Reports.Extensibility.Rendering.Components.IReadOnlyReportItemCollection ReportItems
+		{
+			get;
+		}
+	}
+}
