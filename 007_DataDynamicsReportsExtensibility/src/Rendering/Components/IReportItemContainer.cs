@@ -2,7 +2,7 @@ namespace DataDynamics.Reports.Extensibility.Rendering.Components
 {
 	public interface IReportItemContainer
 	{
-		DataDynamics.Reports.Extensibility.Rendering.Components.IReadOnlyReportItemCollection ReportItems
+		DataDynamics.Reports.Extensibility.Rendering.IReadOnlyReportItemCollection ReportItems
 		{
 			get;
 		}

@@ -14,7 +14,7 @@ namespace DataDynamics.Reports.Extensibility.Rendering.Components.Chart
 			get;
 		}
 
-		DataDynamics.Reports.Extensibility.Rendering.Components.CustomPropertyCollection CustomProperties
+		DataDynamics.Reports.Extensibility.Rendering.CustomPropertyCollection CustomProperties
 		{
 			get;
 		}
@@ -29,7 +29,7 @@ namespace DataDynamics.Reports.Extensibility.Rendering.Components.Chart
 			get;
 		}
 
-		DataDynamics.Reports.Extensibility.Rendering.Components.ImageMapAreaCollection MapAreas
+		DataDynamics.Reports.Extensibility.Rendering.ImageMapAreaCollection MapAreas
 		{
 			get;
 		}

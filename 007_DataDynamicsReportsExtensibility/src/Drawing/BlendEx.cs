@@ -1,0 +1,9 @@
+namespace DataDynamics.Reports.Extensibility.Drawing
+{
+	/// <summary>
+	/// The blend pattern of a gradient brush.
+	/// </summary>
+	public class BlendEx
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DataDynamics.Reports.Extensibility.Drawing
+{
+	/// <summary>
+	/// A color.
+	/// </summary>
+	public struct ColorEx
+	{
+	}
+}

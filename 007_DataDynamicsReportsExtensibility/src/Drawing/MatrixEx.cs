@@ -1,0 +1,9 @@
+namespace DataDynamics.Reports.Extensibility.Drawing
+{
+	/// <summary>
+	/// A geometric transform.
+	/// </summary>
+	public class MatrixEx
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DataDynamics.Reports.Extensibility.Drawing
+{
+	/// <summary>
+	/// A point with float coordinates.
+	/// </summary>
+	public struct PointFEx
+	{
+	}
+}
