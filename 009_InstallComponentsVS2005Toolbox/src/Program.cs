@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using EnvDTE;
 using System.Threading;
 using System.Collections.Specialized;
 
