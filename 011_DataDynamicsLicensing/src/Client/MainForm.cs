@@ -288,21 +288,21 @@ namespace DataDynamics.Licensing.Client
                     // bLicensed false.
                     bLicensed = Verifier.VerifyLicense(license, LicenseType.DeveloperLicense, attribute) == VerificationCode.Valid;
                     if (!bLicensed)
-                        ShowMessage("MACHINE_NOT_LICENSED");
+                        ShowMessage(Properties.Resources.MACHINE_NOT_LICENSED);
                 }
                 else
                 {
-                    this.ShowMessage("NO_LICENSES");
+                    this.ShowMessage(Properties.Resources.NO_LICENSES);
                 }            
             }
             catch (System.Security.SecurityException exc)
             {
-                ShowMessage("SECURITY_ERROR");
+                ShowMessage(Properties.Resources.SECURITY_ERROR);
                 Debug.WriteLine(exc.Message);
             }
             catch (System.Exception exc1)
             {
-                ShowMessage("GENERIC_ERROR");
+                ShowMessage(Properties.Resources.GENERIC_ERROR);
                 Debug.WriteLine(exc1.Message);
             }
             
