@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Text;
-using DataDynamics.Reports.Exceptions;
 using DataDynamics.Reports.Extensibility;
 using DataDynamics.Reports.Extensibility.Definition.Components;
 using DataDynamics.Reports.Extensibility.Rendering.Components;

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Xml;
+using DataDynamics.Reports.Extensibility.Rendering.Components.BandedList;
 
 namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
 {

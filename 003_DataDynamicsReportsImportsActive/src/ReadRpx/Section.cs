@@ -1,3 +1,5 @@
+using DataDynamics.Reports.Extensibility.Rendering.Components.BandedList;
+
 namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
 {
 	/// <summary>
