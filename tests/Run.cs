@@ -21,9 +21,12 @@ namespace ReportTools.Tests
 			info.UseShellExecute = false;
 			info.RedirectStandardOutput = true;
 			info.RedirectStandardError = true;
+			// Programs that wait for a key read the end of input at once.
+			info.RedirectStandardInput = true;
 			info.EnvironmentVariables["MONO_IOMAP"] = "all";
 			using (Process process = System.Diagnostics.Process.Start(info))
 			{
+				process.StandardInput.Close();
 				output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
 				process.WaitForExit();
 				return process.ExitCode;

@@ -112,7 +112,7 @@ namespace DataDynamics.Reports.Imports.Access
 		/// Case-insensitive late-bound call with arguments, returning the method's result. Failures
 		/// use the parameterized-method message.
 		/// </summary>
-		public static object CallMethod(object obj, string methodName, object[] parameters)
+		public static object CallMethod(object obj, string methodName, params object[] parameters)
 		{
 			try
 			{
@@ -181,7 +181,7 @@ namespace DataDynamics.Reports.Imports.Access
 		/// <summary>
 		/// Indexed property read. The args are passed as the index values.
 		/// </summary>
-		public static object GetProperty(object obj, string propName, object[] args)
+		public static object GetProperty(object obj, string propName, params object[] args)
 		{
 			try
 			{

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using DataDynamics.Reports.Expressions;
 using DataDynamics.Reports.Extensibility.Definition.Components;
 using DataDynamics.Reports.Imports.ActiveReports.AssemblyResources;
 using DataDynamics.Reports.Imports.ActiveReports.CustomControls;
@@ -126,13 +127,13 @@ namespace DataDynamics.Reports.Imports.ActiveReports
 			ReportObjectModel.DataSource dataSource = new ReportObjectModel.DataSource();
 			dataSource.Name = DATASOURCE_NAME;
 			dataSource.ConnectionProperties.DataProvider = "OLEDB";
-			dataSource.ConnectionProperties.ConnectString = arDataSource.ConnectionString;
+			dataSource.ConnectionProperties.ConnectString = ExpressionInfo.FromString(arDataSource.ConnectionString);
 			report.DataSources.Add(dataSource);
 
 			DataSet dataSet = new DataSet();
 			dataSet.Name = DATASET_NAME;
 			dataSet.Query.DataSourceName = DATASOURCE_NAME;
-			dataSet.Query.CommandText = arDataSource.SQL;
+			dataSet.Query.CommandText = ExpressionInfo.FromString(arDataSource.SQL);
 			report.DataSets.Add(dataSet);
 		}
 	}

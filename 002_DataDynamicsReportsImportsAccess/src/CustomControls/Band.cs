@@ -4,13 +4,11 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using DataDynamics.Reports.Extensibility.Definition.Components;
-using DataDynamics.Reports.Extensibility.Definition.Data;
 using DataDynamics.Reports.Extensibility.Definition;						
 
 using DataDynamics.Reports.Expressions;	// for parsing			
 using DataDynamics.Reports.ReportObjectModel;
 
-using DataDynamics.Reports.Imports.Access.Serialization;	// for IXmlSerializable
 #endregion
 
 namespace DataDynamics.Reports.Imports.Access.CustomControls

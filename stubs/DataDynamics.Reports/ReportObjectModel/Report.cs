@@ -1,5 +1,6 @@
 // Stand-in for the report engine: the report, its body, page header and footer, and its data.
 using System.Collections.ObjectModel;
+using DataDynamics.Reports.Expressions;
 using DataDynamics.Reports.Extensibility.Definition.Components;
 
 namespace DataDynamics.Reports.ReportObjectModel
@@ -9,10 +10,11 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public Report()
 		{
 			Body = new Body();
-			Width = Length.Empty;
+			Width = TopMargin = BottomMargin = LeftMargin = RightMargin = PageWidth = PageHeight = Length.Empty;
 			DataSources = new Collection<DataSource>();
 			DataSets = new Collection<DataSet>();
 			EmbeddedImages = new EmbeddedImageCollection();
+			ReportParameters = new Collection<ReportParameter>();
 		}
 
 		public string Name { get; set; }
@@ -20,9 +22,23 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public PageHeaderFooter PageHeader { get; set; }
 		public PageHeaderFooter PageFooter { get; set; }
 		public Length Width { get; set; }
+		public Length TopMargin { get; set; }
+		public Length BottomMargin { get; set; }
+		public Length LeftMargin { get; set; }
+		public Length RightMargin { get; set; }
+		public Length PageWidth { get; set; }
+		public Length PageHeight { get; set; }
 		public Collection<DataSource> DataSources { get; private set; }
 		public Collection<DataSet> DataSets { get; private set; }
 		public EmbeddedImageCollection EmbeddedImages { get; private set; }
+		public Collection<ReportParameter> ReportParameters { get; private set; }
+	}
+
+	public class ReportParameter
+	{
+		public string Name { get; set; }
+		public bool Nullable { get; set; }
+		public string Prompt { get; set; }
 	}
 
 	public class Body
@@ -30,13 +46,15 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public Body()
 		{
 			ReportItems = new ReportItemCollection();
-			Height = Length.Empty;
+			Height = ColumnSpacing = Length.Empty;
 			Style = new Style();
 		}
 
 		public ReportItemCollection ReportItems { get; private set; }
 		public Length Height { get; set; }
 		public Style Style { get; private set; }
+		public int Columns { get; set; }
+		public Length ColumnSpacing { get; set; }
 	}
 
 	public class PageHeaderFooter
@@ -83,7 +101,7 @@ namespace DataDynamics.Reports.ReportObjectModel
 	public class ConnectionProperties
 	{
 		public string DataProvider { get; set; }
-		public string ConnectString { get; set; }
+		public ExpressionInfo ConnectString { get; set; }
 	}
 
 	public class DataSet
@@ -91,15 +109,46 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public DataSet()
 		{
 			Query = new Query();
+			Fields = new Collection<Field>();
 		}
 
 		public string Name { get; set; }
 		public Query Query { get; private set; }
+		public Collection<Field> Fields { get; private set; }
 	}
 
 	public class Query
 	{
+		public Query()
+		{
+			QueryParameters = new Collection<QueryParameter>();
+		}
+
 		public string DataSourceName { get; set; }
-		public string CommandText { get; set; }
+		public ExpressionInfo CommandText { get; set; }
+		public Collection<QueryParameter> QueryParameters { get; private set; }
+	}
+
+	public class QueryParameter
+	{
+		public string Name { get; set; }
+		public ExpressionInfo Value { get; set; }
+	}
+
+	/// <summary>
+	/// A field of a data set: the name reports use, the column it reads, or a value it computes.
+	/// </summary>
+	public class Field
+	{
+		public Field(string name, string dataField, ExpressionInfo value)
+		{
+			Name = name;
+			DataField = dataField;
+			Value = value;
+		}
+
+		public string Name { get; private set; }
+		public string DataField { get; private set; }
+		public ExpressionInfo Value { get; private set; }
 	}
 }

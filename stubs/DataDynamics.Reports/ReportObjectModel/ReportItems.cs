@@ -43,6 +43,39 @@ namespace DataDynamics.Reports.ReportObjectModel
 
 	public class Rectangle : ReportItem
 	{
+		public Rectangle()
+		{
+			ReportItems = new ReportItemCollection();
+		}
+
+		/// <summary>
+		/// The name of the item whose pages this rectangle repeats on.
+		/// </summary>
+		public string RepeatWith { get; set; }
+		public ReportItemCollection ReportItems { get; private set; }
+		public bool PageBreakAtStart { get; set; }
+		public bool PageBreakAtEnd { get; set; }
+	}
+
+	/// <summary>
+	/// Repeats its report items once per row, or per group where it has a grouping.
+	/// </summary>
+	public class List : ReportItem
+	{
+		public List()
+		{
+			Grouping = new Grouping();
+			Sorting = new SortByCollection();
+			ReportItems = new ReportItemCollection();
+		}
+
+		public string DataSetName { get; set; }
+		public Grouping Grouping { get; private set; }
+		public SortByCollection Sorting { get; private set; }
+		public bool KeepTogether { get; set; }
+		public ReportItemCollection ReportItems { get; private set; }
+		public bool PageBreakAtStart { get; set; }
+		public bool PageBreakAtEnd { get; set; }
 	}
 
 	public class Line : ReportItem
@@ -58,6 +91,7 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public ExpressionInfo Value { get; set; }
 		public ExpressionInfo MIMEType { get; set; }
 		public ImageSource Source { get; set; }
+		public ImageSizing Sizing { get; set; }
 	}
 
 	public class Subreport : ReportItem
@@ -121,6 +155,14 @@ namespace DataDynamics.Reports.ReportObjectModel
 
 	public class SortBy
 	{
+		public ExpressionInfo SortExpression { get; set; }
+		public SortByDirection Direction { get; set; }
+	}
+
+	public enum SortByDirection
+	{
+		Ascending,
+		Descending
 	}
 
 	public class SortByCollection : Collection<SortBy>

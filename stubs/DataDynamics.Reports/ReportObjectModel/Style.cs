@@ -1,5 +1,6 @@
 // Stand-in for the report engine: the style of a report item.
 using DataDynamics.Reports.Expressions;
+using DataDynamics.Reports.Extensibility.Rendering.Components;
 
 namespace DataDynamics.Reports.ReportObjectModel
 {
@@ -10,6 +11,7 @@ namespace DataDynamics.Reports.ReportObjectModel
 			BorderColor = new BorderSides();
 			BorderStyle = new BorderSides();
 			BorderWidth = new BorderSides();
+			BackgroundImage = new BackgroundImage();
 		}
 
 		public ExpressionInfo Color { get; set; }
@@ -25,6 +27,20 @@ namespace DataDynamics.Reports.ReportObjectModel
 		public BorderSides BorderColor { get; private set; }
 		public BorderSides BorderStyle { get; private set; }
 		public BorderSides BorderWidth { get; private set; }
+		public BackgroundImage BackgroundImage { get; private set; }
+		public ExpressionInfo WritingMode { get; set; }
+		public ExpressionInfo PaddingTop { get; set; }
+		public ExpressionInfo PaddingBottom { get; set; }
+		public ExpressionInfo PaddingLeft { get; set; }
+		public ExpressionInfo PaddingRight { get; set; }
+	}
+
+	public class BackgroundImage
+	{
+		public ImageSource Source { get; set; }
+		public ExpressionInfo Value { get; set; }
+		public ExpressionInfo MIMEType { get; set; }
+		public ExpressionInfo BackgroundRepeat { get; set; }
 	}
 
 	/// <summary>
