@@ -13,6 +13,7 @@ using Xunit;
 
 namespace ReportTools.Tests
 {
+	[Collection("Windows Forms")]
 	public class LicensingClientTests
 	{
 		private const string Product = "Report Tools Test Product";

@@ -150,6 +150,7 @@ namespace DataDynamics.Reports.SampleGallery
             {
                 categories.Add(LoadFeatureCategory(node));
             }
+            categories.Sort();
 
             return categories;
 

@@ -2272,7 +2272,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			createAlignTopCommand.AddToolStripItem(this.alignTops);
 			createAlignTopCommand.AddToolStripItem(this.alignTopsToolStripMenuItem);
 
-			Commands.SimpleCommand createAlignHorizontalCentersCommand = new Commands.SimpleCommand(this.designer, this.designer.Actions.AlignVerticalCenters);
+			Commands.SimpleCommand createAlignHorizontalCentersCommand = new Commands.SimpleCommand(this.designer, this.designer.Actions.AlignHorizontalCenters);
 			createAlignHorizontalCentersCommand.AddToolStripItem(this.alignMiddles);
 			createAlignHorizontalCentersCommand.AddToolStripItem(this.alignMiddlesToolStripMenuItem);
 
