@@ -61,6 +61,19 @@ namespace ReportTools.Tests
 		}
 
 		[Fact]
+		public void InstallWithoutAVirtualDirLeavesWebConfigAsItWas()
+		{
+			string site = MakeSite(true);
+			string config = "<configuration><renlazaMultiTenant><ListItems><add Name=\"local\" /></ListItems></renlazaMultiTenant></configuration>";
+			File.WriteAllText(Path.Combine(site, "Web.config"), config);
+			string output;
+
+			Run.Program("Accion.Example.exe", out output, "install", site);
+
+			Assert.Equal(config, File.ReadAllText(Path.Combine(site, "Web.config")));
+		}
+
+		[Fact]
 		public void UninstallStartsMageClearCache()
 		{
 			string site = MakeSite(true);

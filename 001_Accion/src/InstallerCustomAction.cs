@@ -245,15 +245,17 @@ namespace Accion
                 // ...\wwwroot\Site\Web.config gives "/Site".
                 string bienPath = "/" + rutaFile[rutaFile.Length - 2];
 
+                // Requires at least one ListItems element whose first child has a VirtualDir
+                // attribute. Otherwise the null reference ends up in the event log, before the file
+                // is opened for writing, so Web.config stays as it was.
+                doc.SelectNodes("configuration/renlazaMultiTenant/ListItems").Item(0).ChildNodes[0].Attributes["VirtualDir"].Value = bienPath;
+
                 // The document must already be loaded here, because creating XmlTextWriter on the
                 // same path empties the file.
-                XmlWriter writer = new XmlTextWriter(path, null);
-
-                // Requires at least one ListItems element whose first child has a VirtualDir
-                // attribute. Otherwise the null reference ends up in the event log.
-                doc.SelectNodes("configuration/renlazaMultiTenant/ListItems").Item(0).ChildNodes[0].Attributes["VirtualDir"].Value = bienPath;
-                doc.WriteTo(writer);
-                writer.Close();
+                using (XmlWriter writer = new XmlTextWriter(path, null))
+                {
+                    doc.WriteTo(writer);
+                }
             }
             catch (Exception ex)
             {
