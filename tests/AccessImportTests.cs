@@ -70,6 +70,9 @@ namespace ReportTools.Tests
 			country.PageBreakAtStart = true;
 			list.Groups.Add(country);
 			list.Groups.Add(new Group("Unused"));
+			Group nameless = new Group();
+			nameless.Name = "";
+			list.Groups.Add(nameless);
 			list.Groups.Add(Group("Group2", "City", SortByDirection.Descending));
 			list.Detail.Height = "0.2in";
 			list.Detail.PageBreakAtEnd = true;
@@ -86,7 +89,7 @@ namespace ReportTools.Tests
 			Assert.Equal("=Fields!Country.Value", (string)Assert.Single(outer.Grouping.GroupExpressions));
 			Assert.Equal(SortByDirection.Ascending, Assert.Single(outer.Sorting).Direction);
 			Assert.Equal("txtCountry", Assert.Single(outer.ReportItems).Name);
-			// The named group without an expression is passed over.
+			// The groups without an expression, named or not, are passed over.
 			DataGrouping inner = Assert.Single(outer.DataGroupings);
 			Assert.Equal("Group2", inner.Grouping.Name);
 			Assert.Equal(SortByDirection.Descending, Assert.Single(inner.Sorting).Direction);

@@ -17,9 +17,8 @@ namespace DataDynamics.Reports.Imports.Access
 			if (args != null && args.Length > 0)
 			{
 				// Only the first character is checked as a switch marker, so "-x" and "/x" behave
-				// the same. An empty first argument throws IndexOutOfRangeException here, since no
-				// length check precedes the index.
-				if (args[0][0] == '/' || args[0][0] == '-')
+				// the same. An empty first argument is no switch and gets the help.
+				if (args[0].StartsWith("/") || args[0].StartsWith("-"))
 				{
 					string parameter = args[0].Remove(0, 1);
 
@@ -82,7 +81,11 @@ namespace DataDynamics.Reports.Imports.Access
 							}
 						}
 					}
+					else
+						Console.WriteLine(message);
 				}
+				else
+					Console.WriteLine(message);
 			}
 			else
 				Console.WriteLine(message);

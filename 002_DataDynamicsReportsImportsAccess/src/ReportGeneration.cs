@@ -1100,7 +1100,7 @@ namespace DataDynamics.Reports.Imports.Access
             dataset.Query.DataSourceName = DATASOURCE_NAME;
 
             //Convert the recordSource to an SQL statement if it isnt already one.
-            if (!Regex.IsMatch(recordSource, @"[\t\s\r\n]*SELECT.*", RegexOptions.IgnoreCase))
+            if (!Regex.IsMatch(recordSource, @"^[\t\s\r\n]*SELECT\b.*", RegexOptions.IgnoreCase))
             {
                 recordSource = (string)ExpressionInfo.FromString(string.Format("Select * From [{0}]", recordSource));
             }
@@ -1983,7 +1983,8 @@ namespace DataDynamics.Reports.Imports.Access
                 }
                 else if (groupOn == 4)
                 {
-                    returnValue = string.Format(CultureInfo.InvariantCulture, @"=Month({0})", returnValue.Trim(new char[] { '=' }));
+                    // Month plus 12 × year keeps the same month of different years apart.
+                    returnValue = string.Format(CultureInfo.InvariantCulture, @"=Month({0}) + 12 * Year({0})", returnValue.Trim(new char[] { '=' }));
                 }
                 else if (groupOn == 5)
                 {
@@ -1993,7 +1994,8 @@ namespace DataDynamics.Reports.Imports.Access
                 }
                 else if (groupOn == 6)
                 {
-                    returnValue = string.Format(CultureInfo.InvariantCulture, @"=Day({0})", returnValue.Trim(new char[] { '=' }));
+                    // Day of the year plus 366 × year gives one key per calendar date.
+                    returnValue = string.Format(CultureInfo.InvariantCulture, @"=DatePart(""y"", {0}) + 366 * Year({0})", returnValue.Trim(new char[] { '=' }));
                 }
                 else if (groupOn == 7)
                 {
@@ -2069,15 +2071,15 @@ namespace DataDynamics.Reports.Imports.Access
             {
                 ReplaceFields(ref source);
                 paraLoc = source.IndexOf('(');
-                if (paraLoc != -1)
+                // An expression that starts with '(' has no aggregate name and is left as it is.
+                if (paraLoc > 1)
                 {
                     // For "=Sum(x)" the aggregate name is the text between '=' and the first '('
                     // ("Sum"). It is renamed to RunningValue, and ", Sum, \"scope\"" is inserted
                     // before the last ')', giving "=RunningValue(x, Sum, \"scope\")".
                     aggregateFunction = source.Substring(1, paraLoc - 1);
-                    // Replace acts on every occurrence of the aggregate name in the source, not
-                    // only the first.
-                    source = source.Replace(aggregateFunction, "RunningValue");
+                    // Only the name before the first '(' is renamed; field names are left alone.
+                    source = "=RunningValue" + source.Substring(paraLoc);
                     paraLoc = source.LastIndexOf(')');
                     source = source.Insert(paraLoc, string.Format(@", {0}, ""{1}""", aggregateFunction, groupListName));
                 }

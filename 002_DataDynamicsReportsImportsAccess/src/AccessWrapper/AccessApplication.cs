@@ -76,7 +76,15 @@ namespace DataDynamics.Reports.Imports.Access.AccessWrapper
                 // The wrapper is built before the open call, so Dispose can still release the COM
                 // object if opening fails.
                 AccessApplication access = new AccessApplication(unmanagedAccessApp);
-                access.OpenCurrentDatabase(databaseFile);
+                try
+                {
+                    access.OpenCurrentDatabase(databaseFile);
+                }
+                catch
+                {
+                    access.Dispose();
+                    throw;
+                }
                 return access;
             }
             else

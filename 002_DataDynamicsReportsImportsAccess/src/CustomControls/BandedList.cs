@@ -272,10 +272,9 @@ namespace DataDynamics.Reports.Imports.Access.CustomControls
             //account for groups which don't exist
             for (; index != _groups.Count; index++)
             {
-                // Stops at a group with an empty name or with an expression. A named group without
-                // an expression is passed over.
-                if (AccessHelper.StringIsNullOrEmpty(_groups[index].Name) ||
-                    _groups[index].GroupExpression != null)
+                // Stops at a group with an expression. A group without an expression is passed
+                // over, as WriteXml leaves it out.
+                if (_groups[index].GroupExpression != null)
                     break;
             }
 			
