@@ -114,9 +114,9 @@ namespace ReportTools.Tests
 			Controls controls = new Controls(logger);
 			Func<Control, string> value = field => (string)controls.CreateTextboxFromTextBox(field).Value;
 
-			Assert.Equal("=Sum(Fields!Amount.Value, ghCustomer)", value(Field("Amount", SummaryType.SubTotal, SummaryFunc.Sum, SummaryRunning.None)));
-			Assert.Equal("=Avg(Fields!Amount.Value, DataSet1)", value(Field("Amount", SummaryType.GrandTotal, SummaryFunc.Avg, SummaryRunning.None)));
-			Assert.Equal("=RunningValue(Fields!Amount.Value, Count, DataSet1)", value(Field("Amount", SummaryType.GrandTotal, SummaryFunc.Count, SummaryRunning.All)));
+			Assert.Equal("=Sum(Fields!Amount.Value, \"ghCustomer\")", value(Field("Amount", SummaryType.SubTotal, SummaryFunc.Sum, SummaryRunning.None)));
+			Assert.Equal("=Avg(Fields!Amount.Value, \"DataSet1\")", value(Field("Amount", SummaryType.GrandTotal, SummaryFunc.Avg, SummaryRunning.None)));
+			Assert.Equal("=RunningValue(Fields!Amount.Value, Count, \"DataSet1\")", value(Field("Amount", SummaryType.GrandTotal, SummaryFunc.Count, SummaryRunning.All)));
 			Assert.Equal("=Globals!TotalPages", value(Field("", SummaryType.PageCount, SummaryFunc.None, SummaryRunning.None, null)));
 			Assert.Empty(logger.Messages);
 

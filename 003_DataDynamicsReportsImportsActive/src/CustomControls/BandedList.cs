@@ -424,11 +424,11 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
         {
             DataGrouping dataGrouping = null;
 
-            // The scan skips groups that have a name and no expression. It stops at the first
-            // group with an empty name or with an expression set.
+            // The scan skips groups that have no expression, as the XML leaves them out. It stops
+            // at the first group with an expression set.
             for (; index != _groups.Count; index++)
             {
-                if (Helper.StringIsNullOrEmpty(_groups[index].Name) || !(this.Groups[index].GroupExpression == null))
+                if (!(this.Groups[index].GroupExpression == null))
                     break;
             }
 
@@ -448,8 +448,8 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
                 AddGroupReportItems( _groups[index].Header, dataGrouping.ReportItems);
                 AddGroupReportItems(this.Groups[index].Footer,dataGrouping.ReportItems);
 
-                // The expression may be null when the scan stopped on a group with an empty name.
-                dataGrouping.Grouping.GroupExpressions.Add( _groups[index].GroupExpression);
+                dataGrouping
+.Grouping.GroupExpressions.Add( _groups[index].GroupExpression);
 
                 foreach (SortBy sortBy in this.Groups[index].Sorting)
                 {

@@ -33,7 +33,7 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 			textBox.Value=Helper.ConvertToExpression(arTextBox.DataField, _reportItemName, _messageLogger);
 			// Must run after the data field conversion, because ConvertSummaries wraps the field
 			// expression (e.g. "Fields!Amount.Value" becomes "=Sum(Fields!Amount.Value,
-			// DataSet1)").
+			// \"DataSet1\")").
 			textBox.Value=ConvertSummaries(textBox.Value, arTextBox.SummaryFunc, arTextBox.SummaryGroup, arTextBox.SummaryRunning, arTextBox.SummaryType);
 			// The text is only used when there is no data field and the summary conversion left
 			// the empty-string expression, so a page number or summary result is never overwritten
@@ -497,16 +497,17 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 				sb.Append(summaryFunc.ToString(CultureInfo.InvariantCulture));
 			}
 			// A group scope is only added for subtotals; a grand total or a running summary over
-			// all uses the data set name as its scope.
+			// all uses the data set name as its scope. The scope is a quoted string.
 			if (!Helper.StringIsNullOrEmpty(summaryGroup) && summaryType==SummaryType.SubTotal)
 			{
-				sb.Append(", ");
+				sb.Append(", \"");
 				sb.Append(summaryGroup);
+				sb.Append('"');
 			}
 			else if (summaryType==SummaryType.GrandTotal || useRunning && summaryRunning==SummaryRunning.All)
 			{
 				sb.Append(", ");
-				sb.Append("DataSet1");
+				sb.Append("\"DataSet1\"");
 			}
 			
 			sb.Append(')');

@@ -145,9 +145,9 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
 
         internal static System.Drawing.Image HexStringToImage(string source)
         {
-            string imageBlob = source.Substring(8);//ignore the first hyphened value
             if (source.StartsWith("0D0D0004"))
             {
+                string imageBlob = source.Substring(8);//ignore the first hyphened value
                 // Image appears as binary object
                 try
                 {
@@ -169,11 +169,10 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
             RijndaelManaged rmanaged = new RijndaelManaged();
             CryptoStream cryptoStream = new CryptoStream(new MemoryStream(encryptedBytes),
                 rmanaged.CreateDecryptor(Key, IV), CryptoStreamMode.Read);
-            StreamReader streamReader = new StreamReader(cryptoStream);
-
-            decryptedText = streamReader.ReadToEnd();
-
-            streamReader.Close();
+            using (StreamReader streamReader = new StreamReader(cryptoStream))
+            {
+                decryptedText = streamReader.ReadToEnd();
+            }
 
             return decryptedText;
         }
@@ -305,8 +304,12 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
                     }
                     // if we're here, then it's a valid hex character; convert to a byte's worth
                     this_byte <<= 4;
-                    // get the 2nd char of this byte
-                    this_char = (byte)buffer[++posn];
+                    // get the 2nd char of this byte; an odd digit count is a format error
+                    if (++posn == endPosn)
+                    {
+                        return null;
+                    }
+                    this_char = (byte)buffer[posn];
                     conversionVal = (byte)convTable[this_char];
                     if (conversionVal == 0xFF)
                     {
@@ -319,6 +322,8 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
                     ret[bufferPosn++] = this_byte;
                     posn++;
                 }		// while
+                // skipped whitespace leaves unused room at the end
+                Array.Resize(ref ret, bufferPosn);
                 return ret;
             }
 
@@ -357,8 +362,12 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
                     }
                     // if we're here, then it's a valid hex character; convert to a byte's worth
                     this_byte <<= 4;
-                    // get the 2nd char of this byte
-                    this_char = (byte)buffer[++posn];
+                    // get the 2nd char of this byte; an odd digit count is a format error
+                    if (++posn == endPosn)
+                    {
+                        return null;
+                    }
+                    this_char = (byte)buffer[posn];
                     conversionVal = (byte)convTable[this_char];
                     if (conversionVal == 0xFF)
                     {
