@@ -47,6 +47,13 @@ namespace ReportTools.Tests
 			Assert.IsType<CodeSample>(((SampleTreeNode)tree.Nodes[1].Nodes[2]).Sample);
 		}
 
+		/// <summary>The setup information is read once; this makes the next lookup read it again.</summary>
+		private static void ForgetSetupInformation()
+		{
+			foreach (string name in new[] { "sampleXmlFileName", "samplesDir", "installDir" })
+				typeof(SetupSettings).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+		}
+
 		[Fact]
 		public void SampleFilesAreFoundThroughTheSetupInformation()
 		{
@@ -55,6 +62,11 @@ namespace ReportTools.Tests
 				typeof(ReportDefinition).Assembly.GetName().Version.ToString());
 			Directory.CreateDirectory(infoFolder);
 			string info = Path.Combine(infoFolder, "SamplesInstallInfo.xml");
+			File.Delete(info);
+			ForgetSetupInformation();
+			// Without the setup information file the lookups yield empty.
+			Assert.Equal("", SetupSettings.SamplesDirectory);
+			ForgetSetupInformation();
 			File.WriteAllText(info, "<SamplesInstallInfo><InstallDir>/opt/reports</InstallDir><SamplesDir>" + samples + "</SamplesDir></SamplesInstallInfo>");
 			ReportSample report = new ReportSample();
 			report.Filename = "MovieCatalog.rdlx";

@@ -94,8 +94,8 @@ namespace DataDynamics.Reports.SampleGallery
 		private static string sampleXmlFileName = null;
 
 		/// <summary>
-		/// Computed once without locking; if neither candidate exists, the per-user path is cached
-		/// and returned anyway, so the XML reader fails on it.
+		/// Computed once without locking; if neither candidate exists, an empty name is cached and
+		/// returned, so the directory lookups yield empty.
 		/// </summary>
 		private static string GetSampleXmlInfoFileName()
 		{
@@ -122,8 +122,11 @@ namespace DataDynamics.Reports.SampleGallery
 						CurrentVersion,
 						Constants.SampleInfoFileName);
 					if (!File.Exists(sampleXmlFileName))
+					{
 						System.Diagnostics.Trace.WriteLine(string.Format(CultureInfo.InvariantCulture,
 							Constants.SampleInfoFileNotFoundMessage, sampleXmlFileName));
+						sampleXmlFileName = string.Empty;
+					}
 				}
 			}
 			return sampleXmlFileName;

@@ -146,6 +146,16 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 		}
 
 		/// <summary>
+		/// Keep the button centred when the width changes.
+		/// </summary>
+		/// <param name="e"></param>
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			CalculateButtonPosition();
+			base.OnSizeChanged(e);
+		}
+
+		/// <summary>
 		/// Paint the control.
 		/// </summary>
 		/// <param name="e"></param>
@@ -271,7 +281,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 		private void CalculateButtonPosition()
 		{
 			// Centers the button horizontally; a 200-pixel-wide control gives Left = 75. It is
-			// worked out only in EndInit, so a later width change does not move the button.
+			// worked out in EndInit and again on every size change.
 			buttonBounds = new Rectangle((ClientRectangle.Width - ButtonWidth) / 2, 0, ButtonWidth, ButtonHeight);
 		}
 
