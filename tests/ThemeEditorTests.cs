@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -76,9 +77,50 @@ namespace ReportTools.Tests
 			Assert.Equal("Bold", saved.Fonts.MajorFont.Weight);
 			Assert.Equal("Normal", saved.Fonts.MajorFont.Style);
 			Assert.Equal("10pt", saved.Fonts.MinorFont.Size.ToString());
+			// The untouched minor font gets the plain defaults.
+			Assert.Equal("Normal", saved.Fonts.MinorFont.Style);
+			Assert.Equal("Normal", saved.Fonts.MinorFont.Weight);
 			Assert.Equal("Logo", saved.Images[0].Name);
 			Assert.Equal("image/png", saved.Images[0].MIMEType);
 			Assert.Equal(logo.ImageData, saved.Images[0].ImageData);
+		}
+
+		[Fact]
+		public void UnsavedChangesStayWhenTheirSaveIsCancelled()
+		{
+			using (MainForm form = new MainForm(null))
+			{
+				form.Show();
+				ColorsEditor colors = Field<ColorsEditor>(form, "colorsEditor");
+				colors.SetColor(colors.Colors[4], System.Drawing.Color.FromArgb(255, 0, 0));
+				// Each dialog that opens is answered in turn: Yes to saving the changes, then
+				// Cancel in the Save As dialog.
+				Queue<DialogResult> answers = new Queue<DialogResult>();
+				Timer timer = new Timer();
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms)
+						if (open != form && open.Visible && answers.Count > 0)
+						{
+							open.DialogResult = answers.Dequeue();
+							break;
+						}
+				};
+				timer.Start();
+
+				answers.Enqueue(DialogResult.Yes);
+				answers.Enqueue(DialogResult.Cancel);
+				Call(form, "OnNewTheme", form, EventArgs.Empty);
+				Assert.Equal("#FF0000", colors.Colors[4].Value);
+
+				answers.Enqueue(DialogResult.Yes);
+				answers.Enqueue(DialogResult.Cancel);
+				form.Close();
+				Assert.True(form.Visible);
+				Assert.True(colors.IsDirty);
+				timer.Stop();
+			}
 		}
 
 		[Fact]

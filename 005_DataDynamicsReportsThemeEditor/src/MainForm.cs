@@ -113,15 +113,15 @@ namespace DataDynamics.Reports.ThemeEditor
         /// Saves current theme. 
         /// If theme is already saved somewhere, then it simply overwrites the old one,
         /// otherwise displays dialog for selecting path and file name to save to.
+        /// Returns false when the save was cancelled or failed.
         /// </summary>
-        private void SaveTheme()
+        private bool SaveTheme()
         {
             // A theme that has never been saved needs a target path, so the dialog is shown
             // instead.
             if (string.IsNullOrEmpty(_currentThemeUri))
             {
-                SaveAsTheme();
-                return;
+                return SaveAsTheme();
             }
 
             bool saveSuccessfull = true;
@@ -153,23 +153,24 @@ namespace DataDynamics.Reports.ThemeEditor
                 }
             }
 
+            return saveSuccessfull;
         }
 
-        private void SaveAsTheme()
+        private bool SaveAsTheme()
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
 
             saveFileDialog.Filter = Resources.OpenThemeFilter;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                _currentThemeUri = saveFileDialog.FileName;
-
                 bool saveSuccessfull = true;
             
                 try
                 {
                     DataDynamics.Reports.ThemeEditor.ThemeReader.XmlThemeWriter.WriteTheme(_currentTheme,
-                                                                                           new FileInfo(_currentThemeUri));
+                                                                                           new FileInfo(saveFileDialog.FileName));
+                    // The path is kept only once the theme was written to it.
+                    _currentThemeUri = saveFileDialog.FileName;
                     ResetEditorsIsDirtyState();
                 }
                 catch (UnauthorizedAccessException)
@@ -190,7 +191,9 @@ namespace DataDynamics.Reports.ThemeEditor
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
+                return saveSuccessfull;
             }
+            return false;
         }
 
         private void OnSaveAs(object sender, EventArgs e)
@@ -211,7 +214,8 @@ namespace DataDynamics.Reports.ThemeEditor
 			{
                 DialogResult result = MessageBox.Show(Resources.UnsavedChangesText, Resources.UnsavedChangesCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
-                // Cancel keeps the form open. No closes and discards the edits.
+                // Cancel keeps the form open. No closes and discards the edits. Yes closes only
+                // once the theme is saved.
                 if ( result == DialogResult.Cancel )
                 {
                     e.Cancel = true;
@@ -219,7 +223,8 @@ namespace DataDynamics.Reports.ThemeEditor
                 }
                 if (result == DialogResult.Yes)
                 {
-                    SaveTheme();
+                    e.Cancel = !SaveTheme();
+                    return;
                 }
 
 				e.Cancel = false;
@@ -251,7 +256,9 @@ namespace DataDynamics.Reports.ThemeEditor
                 }
                 if (result == DialogResult.Yes)
                 {
-                    SaveTheme();
+                    // A cancelled or failed save keeps the current theme and its edits.
+                    if (!SaveTheme())
+                        return;
                 }
             }
 

@@ -51,7 +51,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                 if (string.IsNullOrEmpty(_font.Family))
                     _font.Family = DefaultFontFamily;
                 if (string.IsNullOrEmpty(_font.Style))
-                    _font.Style = DefaultFontStyle;
+                    _font.Style = "Normal";
                 if (_font.Size.IsUndefined)
                     _font.Size = DefaultFontSize;
                 if (string.IsNullOrEmpty(_font.Weight))
@@ -308,14 +308,16 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                 // The sample follows the control's right-to-left setting.
                 if (this.RightToLeft == RightToLeft.Yes)
                     abFormat.FormatFlags |= System.Drawing.StringFormatFlags.DirectionRightToLeft;
-                FontFamily family = new FontFamily(name);
-                // A Regular font is created only when the family has a Regular face, since the
-                // constructor would otherwise throw.
-                if (family.IsStyleAvailable(System.Drawing.FontStyle.Regular))
+                using (FontFamily family = new FontFamily(name))
                 {
-                    using (System.Drawing.Font abFont = new System.Drawing.Font(family, 10f))
+                    // A Regular font is created only when the family has a Regular face, since the
+                    // constructor would otherwise throw.
+                    if (family.IsStyleAvailable(System.Drawing.FontStyle.Regular))
                     {
-                        e.Graphics.DrawString(sampleText, abFont, abBrush, abBounds, abFormat);
+                        using (System.Drawing.Font abFont = new System.Drawing.Font(family, 10f))
+                        {
+                            e.Graphics.DrawString(sampleText, abFont, abBrush, abBounds, abFormat);
+                        }
                     }
                 }
             }
@@ -330,8 +332,12 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             float fontSize = EditedFont.Size.ToPoints();
             System.Drawing.FontStyle fontStyle = ResolveFontStyle(this.EditedFont);
             // A new font is built on every change, from the family, the size in points and the
-            // style resolved from Style and Weight.
+            // style resolved from Style and Weight. The previous one is disposed unless it is the
+            // font inherited from this editor.
+            System.Drawing.Font previousFont = this.txtFontPreview.Font;
             this.txtFontPreview.Font = new System.Drawing.Font(fontName, fontSize, fontStyle);
+            if (previousFont != this.Font)
+                previousFont.Dispose();
         }
 
         /// <summary>
@@ -563,7 +569,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         private const string DefaultFontFamily = "Arial";
 
         /// <summary>
-        /// The default font style
+        /// The font style that reads as italic
         /// </summary>
         private const string DefaultFontStyle = "Italic";
 
@@ -575,7 +581,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         /// <summary>
         /// The default font weight
         /// </summary>
-        private const string DefaultFontWeight = "Thin";
+        private const string DefaultFontWeight = "Normal";
 
         #endregion Private Data
 

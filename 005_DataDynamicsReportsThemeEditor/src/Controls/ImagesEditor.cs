@@ -123,12 +123,14 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             // when the user confirms.
             image.Name = GetNextImageName();
 
-            AddUpdateImageForm form = new AddUpdateImageForm(image, null, _images);
-            if (form.ShowDialog() == DialogResult.OK)
+            using (AddUpdateImageForm form = new AddUpdateImageForm(image, null, _images))
             {
-                Images.Add(image);
-                LoadList();
-                _isDirty = true;                
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    Images.Add(image);
+                    LoadList();
+                    _isDirty = true;                
+                }
             }
         }
 
@@ -143,17 +145,19 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                 {
                     // The dialog edits a copy, so Cancel leaves the stored image untouched.
                     DataDynamics.Reports.Expressions.Remote.GlobalDataTypes.Image copy = CopyImage(image);
-                    AddUpdateImageForm form = new AddUpdateImageForm(copy, image, _images);
-                    if (form.ShowDialog() == DialogResult.OK)
+                    using (AddUpdateImageForm form = new AddUpdateImageForm(copy, image, _images))
                     {
-                        image.Name = copy.Name;
-                        image.MIMEType = copy.MIMEType;
-                        // The bytes are copied again, so the stored image never shares an array
-                        // with the dialog's copy.
-                        image.ImageData = CopyData(copy.ImageData);
+                        if (form.ShowDialog() == DialogResult.OK)
+                        {
+                            image.Name = copy.Name;
+                            image.MIMEType = copy.MIMEType;
+                            // The bytes are copied again, so the stored image never shares an array
+                            // with the dialog's copy.
+                            image.ImageData = CopyData(copy.ImageData);
 
-                        LoadList();
-                        _isDirty = true;
+                            LoadList();
+                            _isDirty = true;
+                        }
                     }
                 }
             }
