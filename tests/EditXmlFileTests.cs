@@ -11,13 +11,13 @@ namespace ReportTools.Tests
 		public void ReplacesEveryMatchAndPrintsTheCount()
 		{
 			string file = Path.Combine(Run.TempFolder(), "DataDynamics.Reports.config");
-			File.WriteAllText(file, "<a Type=\"Old.Item\"/><b Type=\"Old.Item\"/>Ol");
+			File.WriteAllText(file, "<a Type=\"Old.Item\"/><b Type=\"OOld.Item\"/>Ol");
 			string output;
 
 			Run.Program(Exe, out output, file, "Old.Item", "New.Item");
 
 			Assert.Contains("Found Matches: 2", output);
-			Assert.Equal("<a Type=\"New.Item\"/><b Type=\"New.Item\"/>Ol", File.ReadAllText(file));
+			Assert.Equal("<a Type=\"New.Item\"/><b Type=\"ONew.Item\"/>Ol", File.ReadAllText(file));
 		}
 
 		[Fact]

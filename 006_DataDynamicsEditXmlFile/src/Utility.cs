@@ -70,6 +70,12 @@ namespace DataDynamics.EditXmlFile
 						int z=sourceStringMarker;
 						for(;sourceStringMarker>0;sourceStringMarker--)
 							writer.Write(chars[z-sourceStringMarker]);
+						// The character that broke the match may itself start a new one.
+						if(cFile==sourceString[0])
+						{
+							chars[0]=cFile;
+							sourceStringMarker=1;
+						}
 					}
 				}
 				// A marker of zero means no partial match is pending, so the character is copied
