@@ -91,8 +91,8 @@ namespace SetupFileFixer
 		{
 			string before = "C:\\projects\\stryker\\samples\\";
 			// The trailing backslash stands in for the one ending the development path, so file
-			// names after it keep their separator.
-			string after = installPath + @"\";
+			// names after it keep their separator; one the folder already ends with is dropped.
+			string after = installPath.TrimEnd('\\', '/') + @"\";
 
 
 			string content = "";
