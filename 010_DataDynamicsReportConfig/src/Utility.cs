@@ -13,10 +13,9 @@ namespace DataDynamics.ReportConfig
 			"(?<major>\\d+).(?<minor>\\d+).(?<build>\\d+).(?<revision>\\d+)", DefaultOptions);
 
 		/// <summary>
-		/// Declared after VersionRegex, so static initialization runs in text order and
-		/// VersionRegex is built while this field is still zero, meaning no options.
+		/// A constant, so VersionRegex, declared before it, is still built with these options.
 		/// </summary>
-		private static readonly RegexOptions DefaultOptions = RegexOptions.IgnoreCase | 
+		private const RegexOptions DefaultOptions = RegexOptions.IgnoreCase | 
 			RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant;
 
 
@@ -69,8 +68,8 @@ namespace DataDynamics.ReportConfig
 					}
 				}
 
-				// Read after LocalMachine, so a version present in both hives makes Add throw a
-				// duplicate key error; the catch then drops the rest of the CurrentUser entries.
+				// Read after LocalMachine; a version present in both hives keeps its LocalMachine
+				// folder.
 				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(DDRKey))
 				{
 					if (key != null)
@@ -102,7 +101,7 @@ namespace DataDynamics.ReportConfig
 						// The default, unnamed value of each version key holds the install folder.
 						object data = newKey.GetValue("");
 
-						if (data != null)
+						if (data != null && !versions.Contains(subKeyName))
 						{
 							System.Diagnostics.Debug.Assert(data is string);
 
@@ -136,8 +135,7 @@ namespace DataDynamics.ReportConfig
 					}
 				}
 
-				// Same duplicate key behaviour as for versions: a name registered in both hives
-				// ends gathering early.
+				// As for versions, a name registered in both hives keeps its LocalMachine file.
 				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ExtensionsKey))
 				{
 					if (key != null)
@@ -171,7 +169,7 @@ namespace DataDynamics.ReportConfig
 							System.Diagnostics.Debug.Assert(data is string);
 							string fileName = data.ToString();
 							// Only extensions whose configuration file exists now are kept.
-							if (File.Exists(fileName))
+							if (File.Exists(fileName) && !extensions.Contains(subKeyName))
 							{
 								extensions.Add(subKeyName, fileName);
 							}
