@@ -50,9 +50,9 @@ namespace InstallComponentsVS2005Toolbox
 
         private void AddNewProjectVS2005(DTE dte)
         {
-            // GetTempFileName creates an empty file and is used here only to get a unique name;
-            // the solution folder is that name under the temp path.
-            string name = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetTempFileName());
+            // GetRandomFileName gives a unique name without creating a file; the solution folder
+            // is that name under the temp path.
+            string name = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetRandomFileName());
             string tempSolutionPath = string.Format("{0}{1}", System.IO.Path.GetTempPath(), name);
 
             // A project is opened before the toolbox is touched; the toolbox items are added with
@@ -65,7 +65,7 @@ namespace InstallComponentsVS2005Toolbox
 
         private void AddNewProjectVS2008(DTE dte)
         {
-            string name = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetTempFileName());
+            string name = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetRandomFileName());
             string tempSolutionPath = string.Format("{0}{1}", System.IO.Path.GetTempPath(), name);
 
             Solution3 sln = dte.Solution as Solution3;
