@@ -52,7 +52,7 @@ namespace Accion
             // only logged, never rethrown, so the install never rolls back because of them.
             try
             {
-                ChangeMultitenat(rootInstall);//Metodo necesario mientras se resuelve el Multi en tiempo de ejecucion
+                ChangeMultitenant(rootInstall);//Metodo necesario mientras se resuelve el Multi en tiempo de ejecucion
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace Accion
                         // Process.Start does not wait for mage to finish. The next trace means it
                         // was launched, not that the manifest was signed.
                         Process.Start(startInfo);
-                        Trace.WriteLine(string.Format("INSTALLER ACTION BIEN"));
+                        Trace.WriteLine("INSTALLER ACTION BIEN");
                     }
                     catch (Win32Exception win32ex)
                     {
@@ -176,7 +176,7 @@ namespace Accion
                 // As on install, this does not wait, so the cache clear may still be running while
                 // the virtual directory is removed.
                 Process.Start(startInfo);
-                Trace.WriteLine(string.Format("INSTALLER ACTION DESINSTALADO"));
+                Trace.WriteLine("INSTALLER ACTION DESINSTALADO");
             }
             catch (Exception ex)
             {
@@ -214,7 +214,7 @@ namespace Accion
             }
             catch (Exception ex)
             {
-                RegisterInEventLog(ex.Message.ToString());
+                RegisterInEventLog(ex.Message);
             }
             
         }
@@ -229,7 +229,7 @@ namespace Accion
         /// mientras se resplve la flexibilidad en tiempo de ejecucion
         /// </summario>
         /// <params path="ruta de instalacion en IIS"></params>
-        private void ChangeMultitenat(string path)
+        private void ChangeMultitenant(string path)
         {
             Trace.WriteLine("INSTALLER ACTION CAMBIANDO EL TENANT ");
             try
@@ -259,7 +259,7 @@ namespace Accion
             }
             catch (Exception ex)
             {
-                RegisterInEventLog(ex.Message.ToString());
+                RegisterInEventLog(ex.Message);
             }
 
 
@@ -284,16 +284,16 @@ namespace Accion
             // When the first item's first attribute is "remota", the first entry is rewritten.
             // Otherwise the second entry is rewritten. Only the "localhost" text is replaced with
             // the machine name.
-            if (doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[0].Attributes[0].Value.ToString() == "remota")
+            if (doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[0].Attributes[0].Value == "remota")
             {
                 remoteServer = doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[0].Attributes["RemoteServer"].Value;
-                remoteServer = remoteServer.Replace("localhost", Environment.MachineName.ToString());
+                remoteServer = remoteServer.Replace("localhost", Environment.MachineName);
                 doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[0].Attributes["RemoteServer"].Value = remoteServer;
             }
             else
             {
                 localServer = doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[1].Attributes["RemoteServer"].Value;
-                localServer = localServer.Replace("localhost", Environment.MachineName.ToString());
+                localServer = localServer.Replace("localhost", Environment.MachineName);
                 doc.SelectSingleNode("configuration/renlazaMultiTenant/ListItems").ChildNodes[1].Attributes["RemoteServer"].Value = localServer;
             }
 
@@ -317,7 +317,7 @@ namespace Accion
             // then its fourth child, then that child's first child, then its second attribute.
             // That value is the manifest path relative to the designer folder, which already ends
             // in a backslash.
-            return rootPathWindowsDesigner + doc.ChildNodes[1].ChildNodes[3].ChildNodes[0].Attributes[1].Value.ToString();
+            return rootPathWindowsDesigner + doc.ChildNodes[1].ChildNodes[3].ChildNodes[0].Attributes[1].Value;
         }
 
 
