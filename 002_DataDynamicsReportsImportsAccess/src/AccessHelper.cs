@@ -80,12 +80,11 @@ namespace DataDynamics.Reports.Imports.Access
 		{
 			try
 			{
-				object o = obj.GetType().InvokeMember(propName,
+				return obj.GetType().InvokeMember(propName,
 									  BindingFlags.IgnoreCase | 
 									  BindingFlags.GetProperty, 
 									  Type.DefaultBinder, obj, null, 
 									  CultureInfo.InvariantCulture);
-				return o;
 			}
 			catch(Exception exc)
 			{
@@ -116,13 +115,12 @@ namespace DataDynamics.Reports.Imports.Access
 		{
 			try
 			{
-				object o = obj.GetType().InvokeMember(methodName, 
+				return obj.GetType().InvokeMember(methodName, 
 									  BindingFlags.IgnoreCase | 
 									  BindingFlags.InvokeMethod,
 									  Type.DefaultBinder, obj, 
 									  parameters, 
 									  CultureInfo.InvariantCulture);
-				return o;
 			}
 			catch(Exception exc)
 			{
@@ -185,13 +183,12 @@ namespace DataDynamics.Reports.Imports.Access
 		{
 			try
 			{
-				object o = obj.GetType().InvokeMember(propName,
+				return obj.GetType().InvokeMember(propName,
 					BindingFlags.IgnoreCase | 
 					BindingFlags.GetProperty, 
 					Type.DefaultBinder, obj, 
 					args, 
 					CultureInfo.InvariantCulture);
-				return o;
 			}
 			catch(Exception exc)
 			{

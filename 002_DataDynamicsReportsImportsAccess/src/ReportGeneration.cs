@@ -124,7 +124,7 @@ namespace DataDynamics.Reports.Imports.Access
         /// <summary>
         /// Holds information regarding page header/footer controls that contain a conflict in its name.
         /// </summary>
-        private StringDictionary _pageHeaderFooterObjectSuppliment;
+        private StringDictionary _pageHeaderFooterObjectSupplement;
 
         /// <summary>
         /// Holds the banded list object.
@@ -186,8 +186,7 @@ namespace DataDynamics.Reports.Imports.Access
             // Import each report.
             foreach (string reportName in reportNames)
             {
-                string ps = Resources.GetString("FoundReportMessage", reportName);
-                Console.WriteLine(ps);
+                Console.WriteLine(Resources.GetString("FoundReportMessage", reportName));
                 // Configure the new report.
                 this._controlsAdded = false;
                 _parameters = new StringDictionary();
@@ -196,8 +195,7 @@ namespace DataDynamics.Reports.Imports.Access
 
                 // Map report to recordsource.
 
-                string sf = Resources.GetString("ProcessingReportMessage", reportName);
-                Console.WriteLine(sf);
+                Console.WriteLine(Resources.GetString("ProcessingReportMessage", reportName));
                 Diagnostic.TraceInformation("Processing report {0}", reportName);
                 CopyDataInfo(recordsources[reportName], databaseFile);
                 using (AccessApplication accessApplication = AccessApplication.OpenDatabase(databaseFile))
@@ -866,7 +864,7 @@ namespace DataDynamics.Reports.Imports.Access
                     }
                     else
                     {
-                        _pageHeaderFooterObjectSuppliment.Add(accessControl.Name, "ReportItems");
+                        _pageHeaderFooterObjectSupplement.Add(accessControl.Name, "ReportItems");
                     }
                 }
             }
@@ -878,43 +876,43 @@ namespace DataDynamics.Reports.Imports.Access
                 {
                     if (accessControl is AccessTextbox)
                     {
-                        controlsTarget.Add((CreateRdlTextbox(accessControl as AccessTextbox, groupListName)));
+                        controlsTarget.Add(CreateRdlTextbox(accessControl as AccessTextbox, groupListName));
                         continue;
                     }
 
                     if (accessControl is AccessLabel)
                     {
-                        controlsTarget.Add((CreateRdlLabel(accessControl as AccessLabel)));
+                        controlsTarget.Add(CreateRdlLabel(accessControl as AccessLabel));
                         continue;
                     }
 
                     if (accessControl is AccessLine)
                     {
-                        controlsTarget.Add((CreateRdlLine(accessControl as AccessLine)));
+                        controlsTarget.Add(CreateRdlLine(accessControl as AccessLine));
                         continue;
                     }
 
                     if (accessControl is AccessRectangle)
                     {
-                        controlsTarget.Add((CreateRdlRectangle(accessControl as AccessRectangle)));
+                        controlsTarget.Add(CreateRdlRectangle(accessControl as AccessRectangle));
                         continue;
                     }
 
                     if (accessControl is AccessEmbeddedImage)
                     {
-                        controlsTarget.Add((CreateRdlEmbeddedImage(accessControl as AccessEmbeddedImage)));
+                        controlsTarget.Add(CreateRdlEmbeddedImage(accessControl as AccessEmbeddedImage));
                         continue;
                     }
 
                     if (accessControl is AccessSubreport)
                     {
-                        controlsTarget.Add((CreateRdlSubreport(accessControl as AccessSubreport)));
+                        controlsTarget.Add(CreateRdlSubreport(accessControl as AccessSubreport));
                         continue;
                     }
 
                     if (accessControl is AccessPagebreak)
                     {
-                        controlsTarget.Add((CreateRdlPagebreak(accessControl as AccessPagebreak)));
+                        controlsTarget.Add(CreateRdlPagebreak(accessControl as AccessPagebreak));
                         continue;
                     }
 
@@ -1110,7 +1108,7 @@ namespace DataDynamics.Reports.Imports.Access
             // CopyControls and expression conversion depend on, so this must run before any
             // section is copied.
             _globalObjectCollection = GetFieldNames(dataset, recordSource, databaseFile);
-            _pageHeaderFooterObjectSuppliment = new StringDictionary();
+            _pageHeaderFooterObjectSupplement = new StringDictionary();
 
             //Set up the dataset and add it to the report.
             _targetReport.Report.DataSets.Add(dataset);
@@ -1302,12 +1300,12 @@ namespace DataDynamics.Reports.Imports.Access
         /// Converts information from the access page header/footer to the target RDL visibility settings.
         /// </summary>
         /// <param name="currentPageHeaderFooter">The page header/footer to map to.</param>
-        /// <param name="PageHeaderFootorVisibility">// 0 = All Pages Displayed, 1 = Hide On Last, 2 = Hide on First, 3 = Hide On First / Last.</param>
-        private static void ConvertPageHeaderFooterVisibility(PageHeaderFooter currentPageHeaderFooter, byte PageHeaderFootorVisibility)
+        /// <param name="pageHeaderFooterVisibility">// 0 = All Pages Displayed, 1 = Hide On Last, 2 = Hide on First, 3 = Hide On First / Last.</param>
+        private static void ConvertPageHeaderFooterVisibility(PageHeaderFooter currentPageHeaderFooter, byte pageHeaderFooterVisibility)
         {
             // 0 prints on every page. 1 keeps only the last page, 2 keeps only the first page, and
             // 3 keeps neither. Unknown values are treated like 0.
-            switch (PageHeaderFootorVisibility)
+            switch (pageHeaderFooterVisibility)
             {
                 case 1:
                     currentPageHeaderFooter.PrintOnLastPage = true;
@@ -1561,8 +1559,8 @@ namespace DataDynamics.Reports.Imports.Access
         /// <summary>
         /// Handles the mapping of border styles from Access to RDL.  See comment for method purpose.
         /// </summary>
-        /// <param name="BorderStyle">The border style from the original control.</param>
-        /// <param name="SpecialEffect">The special effects from the original control</param>
+        /// <param name="borderStyle">The border style from the original control.</param>
+        /// <param name="specialEffect">The special effects from the original control</param>
         /// <param name="hasSpecialEffects">Bool to determine if there exists special effects.</param>
         /// <returns>Expression Info object that can be placed into the Style.BorderStyle</returns>
         /// <remarks>
@@ -1577,14 +1575,14 @@ namespace DataDynamics.Reports.Imports.Access
         /// 
         /// Adjusting the border width by 1.5 and proceeding forward is a feasible option.
         /// </remarks>
-        private static ExpressionInfo MapBorderStyle(byte BorderStyle, byte SpecialEffect, ref bool hasSpecialEffects)
+        private static ExpressionInfo MapBorderStyle(byte borderStyle, byte specialEffect, ref bool hasSpecialEffects)
         {
             hasSpecialEffects = false;
             string styleName;
-            switch (SpecialEffect)
+            switch (specialEffect)
             {
                 case 0: //Normal
-                    switch (BorderStyle)
+                    switch (borderStyle)
                     {
                         case 0:
                             styleName = "None";
@@ -1666,10 +1664,10 @@ namespace DataDynamics.Reports.Imports.Access
             Color accessColor = ColorTranslator.FromOle(color);
             if (accessColor.IsNamedColor)
             {
-                return ExpressionInfo.FromString(ColorTranslator.FromOle(color).Name);
+                return ExpressionInfo.FromString(accessColor.Name);
             }
 
-            return ExpressionInfo.FromString(ColorTranslator.ToHtml(ColorTranslator.FromOle(color)).ToString());
+            return ExpressionInfo.FromString(ColorTranslator.ToHtml(accessColor));
         }
 
         /// <summary>
@@ -1931,7 +1929,7 @@ namespace DataDynamics.Reports.Imports.Access
             // through the supplement dictionary. Otherwise the name becomes a parameter reference
             // or a sanitised field reference.
             if ((_globalObjectCollection[actualField] == "ReportItems")
-                || (_inPageHeaderFooterMode && _pageHeaderFooterObjectSuppliment[actualField] == "ReportItems"))
+                || (_inPageHeaderFooterMode && _pageHeaderFooterObjectSupplement[actualField] == "ReportItems"))
             {
                 controlSource = controlSource.Replace(
                                         string.Format(CultureInfo.InvariantCulture, "Fields!{0}.Value", actualField),
@@ -2148,9 +2146,9 @@ namespace DataDynamics.Reports.Imports.Access
         /// <param name="forceNewPage">Force new page duration.</param>
         /// <param name="parentList">Object that needs the conversion property.</param>
         /// <remarks>Adds an visibility expression before you do the piece of code first inside the list...need to copy it back and forth though.</remarks>
-        private void ConvertForceNewPageList(object forceNewPage, List parentList)
+        private void ConvertForceNewPageList(byte forceNewPage, List parentList)
         {
-            switch ((byte)forceNewPage)
+            switch (forceNewPage)
             {
                 case 1: // Force New Page Before Section
                     parentList.PageBreakAtStart = true;

@@ -165,7 +165,7 @@ namespace DataDynamics.Reports.Imports.Access.AccessWrapper
             // The XML file is always named reportLayout.xml and written into tempDirectory. Any
             // existing file with that name there is the target of the export. The path is joined
             // with a backslash, so FullName must not end with one.
-            AccessHelper.CallMethod(UnmanagedObject, "ExportXML",3, reportName,null, null, tempDirectory.FullName + @"\reportLayout.xml",tempDirectory.FullName,null,null,null,null);
+            AccessHelper.CallMethod(UnmanagedObject, "ExportXML",acObjectType.acReport, reportName,null, null, tempDirectory.FullName + @"\reportLayout.xml",tempDirectory.FullName,null,null,null,null);
         }
         /// <summary>
         /// Opens a report.
@@ -253,8 +253,8 @@ namespace DataDynamics.Reports.Imports.Access.AccessWrapper
 
             internal static DoCmd CreateFrom(AccessApplication application)
             {
-                object Docmd = AccessHelper.GetProperty(application.UnmanagedObject, "DoCmd");
-                return new DoCmd(Docmd);
+                object doCmd = AccessHelper.GetProperty(application.UnmanagedObject, "DoCmd");
+                return new DoCmd(doCmd);
             }
 
             public void OpenReport(string reportName)
