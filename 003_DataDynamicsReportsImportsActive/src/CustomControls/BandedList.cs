@@ -428,7 +428,7 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
             // at the first group with an expression set.
             for (; index != _groups.Count; index++)
             {
-                if (!(this.Groups[index].GroupExpression == null))
+                if (this.Groups[index].GroupExpression != null)
                     break;
             }
 
@@ -448,8 +448,7 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
                 AddGroupReportItems( _groups[index].Header, dataGrouping.ReportItems);
                 AddGroupReportItems(this.Groups[index].Footer,dataGrouping.ReportItems);
 
-                dataGrouping
-.Grouping.GroupExpressions.Add( _groups[index].GroupExpression);
+                dataGrouping.Grouping.GroupExpressions.Add( _groups[index].GroupExpression);
 
                 foreach (SortBy sortBy in this.Groups[index].Sorting)
                 {

@@ -244,29 +244,29 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 		void ConvertBorder(Border border, Reports.ReportObjectModel.Style style)
 		{
 			style.BorderColor.Top=ConvertColor(border.TopColor);
-			style.BorderStyle.Top=(ConvertBorderStyle(border.TopStyle));
+			style.BorderStyle.Top=ConvertBorderStyle(border.TopStyle);
 			// The width comes from the line style too: thick styles give 2pt, extra thick 4pt, all
 			// others an empty width.
-			style.BorderWidth.Top=(ConvertBorderWidth(border.TopStyle));
+			style.BorderWidth.Top=ConvertBorderWidth(border.TopStyle);
 
 			style.BorderColor.Bottom=ConvertColor(border.BottomColor);
-			style.BorderStyle.Bottom=(ConvertBorderStyle(border.BottomStyle));
-			style.BorderWidth.Bottom=(ConvertBorderWidth(border.BottomStyle));
+			style.BorderStyle.Bottom=ConvertBorderStyle(border.BottomStyle);
+			style.BorderWidth.Bottom=ConvertBorderWidth(border.BottomStyle);
 
 			style.BorderColor.Left=ConvertColor(border.LeftColor);
-			style.BorderStyle.Left=(ConvertBorderStyle(border.LeftStyle));
-			style.BorderWidth.Left=(ConvertBorderWidth(border.LeftStyle));
+			style.BorderStyle.Left=ConvertBorderStyle(border.LeftStyle);
+			style.BorderWidth.Left=ConvertBorderWidth(border.LeftStyle);
 			
 			style.BorderColor.Right=ConvertColor(border.RightColor);
-			style.BorderStyle.Right=(ConvertBorderStyle(border.RightStyle));
-			style.BorderWidth.Right=(ConvertBorderWidth(border.RightStyle));
+			style.BorderStyle.Right=ConvertBorderStyle(border.RightStyle);
+			style.BorderWidth.Right=ConvertBorderWidth(border.RightStyle);
 		}
 
 		static ExpressionInfo ConvertColor(System.Drawing.Color color)
 		{
 			// ColorTranslator.ToHtml gives a name, "#RRGGBB" or "rgb(r,g,b)"; only the last form
 			// is rewritten here, e.g. "rgb(255,128,0)" becomes "#FF8000".
-			string colorString=System.Drawing.ColorTranslator.ToHtml(color).ToString();
+			string colorString=System.Drawing.ColorTranslator.ToHtml(color);
 			if (colorString.StartsWith("rgb"))
 			{
 				colorString=colorString.Remove(0, 4);
@@ -324,7 +324,7 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 					_messageLogger.LogImportMessage(MessageSeverity.Warning, Resources.BorderStyleNotRecognized(_reportItemName));
 					break;
 			}
-			return(ExpressionInfo.FromString(retString));
+			return ExpressionInfo.FromString(retString);
 		}
 		
 		ExpressionInfo ConvertBorderWidth(BorderLineStyle borderLineStyle)
@@ -471,8 +471,6 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 				return dataField;
 			}
 
-			string retString;
-
 			bool useRunning=false;
 			if (summaryRunning!=SummaryRunning.None)
 			{
@@ -512,8 +510,7 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 			
 			sb.Append(')');
 			
-			retString=sb.ToString();
-			return ExpressionInfo.FromString(retString);
+			return ExpressionInfo.FromString(sb.ToString());
 		}
 
 	}

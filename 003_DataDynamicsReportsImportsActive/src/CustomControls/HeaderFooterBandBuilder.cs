@@ -57,16 +57,16 @@ namespace DataDynamics.Reports.Imports.ActiveReports.CustomControls
 		/// <returns>The instance of PageHeaderFooter class.</returns>
 		public PageHeaderFooter ConvertToPageHeaderFooter()
 		{
-			PageHeaderFooter _pageHeaderFooter = new PageHeaderFooter();
-			_pageHeaderFooter.Height = _band.Height;
-			_pageHeaderFooter.PrintOnFirstPage = true;
-			_pageHeaderFooter.PrintOnLastPage = true;
+			PageHeaderFooter pageHeaderFooter = new PageHeaderFooter();
+			pageHeaderFooter.Height = _band.Height;
+			pageHeaderFooter.PrintOnFirstPage = true;
+			pageHeaderFooter.PrintOnLastPage = true;
 
 			// Assign child controls
 			foreach (ReportItem item in _band.ReportItems)
-                _pageHeaderFooter.ReportItems.Add(item);
+                pageHeaderFooter.ReportItems.Add(item);
 
-			return _pageHeaderFooter;
+			return pageHeaderFooter;
 		}
 	}
 }

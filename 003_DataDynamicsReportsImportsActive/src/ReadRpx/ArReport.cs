@@ -106,9 +106,9 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
         /// </summary>
         private enum ImageFormat : byte
         {
-            Jpg = (byte)0,
-            Emf = (byte)1,
-            Png = (byte)2
+            Jpg = 0,
+            Emf = 1,
+            Png = 2
         }
 
         #region Public methods
@@ -188,42 +188,32 @@ namespace DataDynamics.Reports.Imports.ActiveReports.ReadRpx
             switch (s)
             {
                 case "fixed":
-                    s = "0.00";
-                    return s;
+                    return "0.00";
                 case "percent":
-                    s = "0.00%";
-                    return s;
+                    return "0.00%";
                 case "standard":
-                    s = "N2";
-                    return s;
+                    return "N2";
                 case "currency":
-                    s = "C";
-                    return s;
+                    return "C";
                 case "medium time":
                 case "long time":
-                    s = "T";
-                    return s;
+                    return "T";
                 case "medium date":
                 case "long date":
-                    s = "D";
-                    return s;
+                    return "D";
 
                 case "short time":
-                    s = "t";
-                    return s;
+                    return "t";
 
                 case "short date":
-                    s = "d";
-                    return s;
+                    return "d";
                     
                 case "general date":
                 case "general number":
-                    s = "G";
-                    return s;
+                    return "G";
 
                 case "scientific":
-                    s = "E";
-                    return s;
+                    return "E";
             }
             return arFormat;
         }
