@@ -214,18 +214,18 @@ namespace DataDynamics.Reports.SampleGallery
         /// <param name="samples">A collection of Samples</param>
         private void AddSamplesToFeatures(FeatureIDLookup lookup, SampleCollection samples)
         {            
-            Feature temp;
+            Feature feature;
             foreach (Sample sample in samples)
             {
                 foreach (SampleFeature sampleFeature in sample.Features)
                 {
                     // The lookup's indexer result is null-checked, so a featureid with no matching
                     // feature leaves that SampleFeature unlinked and it appears under no category.
-                    temp = lookup[sampleFeature.FeatureID];
-                    if (temp != null)
+                    feature = lookup[sampleFeature.FeatureID];
+                    if (feature != null)
                     {
-                        sampleFeature.Feature = temp;
-                        temp.SampleFeatures.Add(sampleFeature);
+                        sampleFeature.Feature = feature;
+                        feature.SampleFeatures.Add(sampleFeature);
                     }
                 }
             }

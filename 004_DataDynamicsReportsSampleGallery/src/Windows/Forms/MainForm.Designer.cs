@@ -145,7 +145,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
 		private System.Windows.Forms.ToolStripMenuItem sizeToGridToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator formatMenuSepC;
-		private System.Windows.Forms.ToolStripMenuItem hoToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem horizontalSpacingToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem makeHSpaceEqualToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem increaseHSpaceToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem decreaseHSpaceToolStripMenuItem;
@@ -157,7 +157,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 		private System.Windows.Forms.ToolStripMenuItem removeVSpaceToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator formatMenuSepD;
 		private System.Windows.Forms.ToolStripMenuItem centerInContainerToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem horizonallyToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem horizontallyToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem verticallyToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator formatMenuSepE;
 		private System.Windows.Forms.ToolStripMenuItem orderToolStripMenuItem;
@@ -286,7 +286,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
 			this.sizeToGridToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.formatMenuSepC = new System.Windows.Forms.ToolStripSeparator();
-			this.hoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.horizontalSpacingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.makeHSpaceEqualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.increaseHSpaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.decreaseHSpaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -298,7 +298,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			this.removeVSpaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.formatMenuSepD = new System.Windows.Forms.ToolStripSeparator();
 			this.centerInContainerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.horizonallyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.horizontallyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.verticallyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.formatMenuSepE = new System.Windows.Forms.ToolStripSeparator();
 			this.orderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -827,7 +827,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 				this.alignSubMenu,
 				this.makeSameSizeToolStripMenuItem,
 				this.formatMenuSepC,
-				this.hoToolStripMenuItem,
+				this.horizontalSpacingToolStripMenuItem,
 				this.verticalSpacingToolStripMenuItem,
 				this.formatMenuSepD,
 				this.centerInContainerToolStripMenuItem,
@@ -1045,16 +1045,16 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			this.formatMenuSepC.Name = "formatMenuSepC";
 			this.formatMenuSepC.Size = new System.Drawing.Size(176, 6);
 			// 
-			// hoToolStripMenuItem
+			// horizontalSpacingToolStripMenuItem
 			// 
-			this.hoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.horizontalSpacingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.makeHSpaceEqualToolStripMenuItem,
 				this.increaseHSpaceToolStripMenuItem,
 				this.decreaseHSpaceToolStripMenuItem,
 				this.removeHSpaceToolStripMenuItem});
-			this.hoToolStripMenuItem.Name = "hoToolStripMenuItem";
-			this.hoToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
-			this.hoToolStripMenuItem.Text = "&Horizontal Spacing";
+			this.horizontalSpacingToolStripMenuItem.Name = "horizontalSpacingToolStripMenuItem";
+			this.horizontalSpacingToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.horizontalSpacingToolStripMenuItem.Text = "&Horizontal Spacing";
 			// 
 			// makeHSpaceEqualToolStripMenuItem
 			// 
@@ -1123,17 +1123,17 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			// centerInContainerToolStripMenuItem
 			// 
 			this.centerInContainerToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.horizonallyToolStripMenuItem,
+				this.horizontallyToolStripMenuItem,
 				this.verticallyToolStripMenuItem});
 			this.centerInContainerToolStripMenuItem.Name = "centerInContainerToolStripMenuItem";
 			this.centerInContainerToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.centerInContainerToolStripMenuItem.Text = "&Center in Container";
 			// 
-			// horizonallyToolStripMenuItem
+			// horizontallyToolStripMenuItem
 			// 
-			this.horizonallyToolStripMenuItem.Name = "horizonallyToolStripMenuItem";
-			this.horizonallyToolStripMenuItem.Size = new System.Drawing.Size(137, 22);
-			this.horizonallyToolStripMenuItem.Text = "&Horizonally";
+			this.horizontallyToolStripMenuItem.Name = "horizontallyToolStripMenuItem";
+			this.horizontallyToolStripMenuItem.Size = new System.Drawing.Size(137, 22);
+			this.horizontallyToolStripMenuItem.Text = "&Horizonally";
 			// 
 			// verticallyToolStripMenuItem
 			// 
@@ -2285,7 +2285,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 			createAlignToGridCommand.AddToolStripItem(this.alignToGridToolStripMenuItem);
 
 			Commands.SimpleCommand createCenterHorizontallyCommand = new Commands.SimpleCommand(this.designer, this.designer.Actions.CenterHorizontally);
-			createCenterHorizontallyCommand.AddToolStripItem(this.horizonallyToolStripMenuItem);
+			createCenterHorizontallyCommand.AddToolStripItem(this.horizontallyToolStripMenuItem);
 			createCenterHorizontallyCommand.AddToolStripItem(this.centerHorizontal);
 
 			Commands.SimpleCommand createCenterVerticallyCommand = new Commands.SimpleCommand(this.designer, this.designer.Actions.CenterVertically);
