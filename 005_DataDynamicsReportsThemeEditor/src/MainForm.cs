@@ -124,7 +124,7 @@ namespace DataDynamics.Reports.ThemeEditor
                 return SaveAsTheme();
             }
 
-            bool saveSuccessfull = true;
+            bool saveSuccessful = true;
 
             try
             {
@@ -136,15 +136,15 @@ namespace DataDynamics.Reports.ThemeEditor
             }
             catch (UnauthorizedAccessException)
             {
-                saveSuccessfull = false;
+                saveSuccessful = false;
             }
             catch (SecurityException)
             {
-                saveSuccessfull = false;
+                saveSuccessful = false;
             }
             finally
             {
-                if (!saveSuccessfull)
+                if (!saveSuccessful)
                 {
                     string caption = Resources.UnableToSaveThemeCaption;
                     string message = Resources.UnableToSaveThemeText;
@@ -153,7 +153,7 @@ namespace DataDynamics.Reports.ThemeEditor
                 }
             }
 
-            return saveSuccessfull;
+            return saveSuccessful;
         }
 
         private bool SaveAsTheme()
@@ -163,7 +163,7 @@ namespace DataDynamics.Reports.ThemeEditor
             saveFileDialog.Filter = Resources.OpenThemeFilter;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                bool saveSuccessfull = true;
+                bool saveSuccessful = true;
             
                 try
                 {
@@ -175,15 +175,15 @@ namespace DataDynamics.Reports.ThemeEditor
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    saveSuccessfull = false;
+                    saveSuccessful = false;
                 }
                 catch (SecurityException)
                 {
-                    saveSuccessfull = false;
+                    saveSuccessful = false;
                 }
                 finally
                 {
-                    if (!saveSuccessfull)
+                    if (!saveSuccessful)
                     {
                         string caption = Resources.UnableToSaveThemeCaption;
                         string message = Resources.UnableToSaveThemeText;
@@ -191,7 +191,7 @@ namespace DataDynamics.Reports.ThemeEditor
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                return saveSuccessfull;
+                return saveSuccessful;
             }
             return false;
         }

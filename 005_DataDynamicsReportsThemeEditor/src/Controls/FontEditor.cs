@@ -189,9 +189,9 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
 
             // resolve the Italic style
             string style = font.Style;
-            // A style equal to DefaultFontStyle, ignoring case, reads as italic.
+            // A style equal to ItalicFontStyle, ignoring case, reads as italic.
             // OnFontStyleChanged writes that same constant, so the choice reads back the same.
-            if (string.Compare(style, DefaultFontStyle, /*ignoreCase:*/true) == 0)
+            if (string.Compare(style, ItalicFontStyle, /*ignoreCase:*/true) == 0)
                 resolvedFontStyle = System.Drawing.FontStyle.Italic;
 
             // resolve the Bold style
@@ -352,7 +352,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             // The dirty flag is set only when the name really differs, ignoring case. The name is
             // still written, so its casing follows the list entry.
             if (string.Compare(this.EditedFont.Family, fontName, true) != 0)
-                this._isDitry = true;
+                this._isDirty = true;
 
             this.EditedFont.Family = fontName;
             this.txtFontName.Text = this.EditedFont.Family;
@@ -372,7 +372,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             string fontStyle = string.Empty;
             string fontWeight = string.Empty;
             // Each list entry maps to a Style and Weight pair that ResolveFontStyle maps back to
-            // the same entry. For example, Bold | Italic becomes Style DefaultFontStyle with
+            // the same entry. For example, Bold | Italic becomes Style ItalicFontStyle with
             // Weight "Bold".
             switch (resolvedStyle)
             {
@@ -381,7 +381,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                     fontWeight = "Normal";
                     break;
                 case System.Drawing.FontStyle.Italic:
-                    fontStyle = DefaultFontStyle;
+                    fontStyle = ItalicFontStyle;
                     fontWeight = "Normal";
                     break;
                 case System.Drawing.FontStyle.Bold:
@@ -389,7 +389,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                     fontWeight = "Bold";
                     break;
                 case System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic:
-                    fontStyle = DefaultFontStyle;
+                    fontStyle = ItalicFontStyle;
                     fontWeight = "Bold";
                     break;
             }
@@ -397,7 +397,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             if (string.Compare(this.EditedFont.Style, fontStyle, true) != 0 ||
                 string.Compare(this.EditedFont.Weight, fontWeight, true) != 0)
             {
-                this._isDitry = true;
+                this._isDirty = true;
             }
 
             this.EditedFont.Style = fontStyle;
@@ -419,7 +419,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             // With no selection, the size becomes Length.Empty.
             Length newSize = this.listFontSizes.SelectedItem != null ? (Length)this.listFontSizes.SelectedItem : Length.Empty;
             if (newSize != this.EditedFont.Size)            
-                this._isDitry = true;
+                this._isDirty = true;
 
             this.EditedFont.Size = newSize;
             this.txtFontSize.Text = EditedFont.Size.ToString();
@@ -482,7 +482,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                 UpdateSizesList();
                 UpdatePreview();
                 // A valid entry always marks the editor dirty, even when the size is unchanged.
-                this._isDitry = true;
+                this._isDirty = true;
             }
             else
             {
@@ -556,7 +556,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         /// <summary>
         /// Specifies whether there are any changes made using this editor. 
         /// </summary>
-        private bool _isDitry;
+        private bool _isDirty;
 
         /// <summary>
         /// Text width of 'ab' before the font family name.
@@ -571,7 +571,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         /// <summary>
         /// The font style that reads as italic
         /// </summary>
-        private const string DefaultFontStyle = "Italic";
+        private const string ItalicFontStyle = "Italic";
 
         /// <summary>
         /// The default font size
@@ -592,7 +592,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         {
             // This is true after any user change in this editor, until ResetIsDirtyState is
             // called.
-            get { return _isDitry; }
+            get { return _isDirty; }
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         /// </summary>
         public void ResetIsDirtyState()
         {
-            _isDitry = false;
+            _isDirty = false;
         }
 
         #region Component Designer generated code

@@ -47,7 +47,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
             {
                 // Thumbnails are 100x100 pixels. White pixels in them are drawn as transparent.
                 ImageList imageList = new ImageList();
-                imageList.ImageSize = new Size(ThumbmailSize, ThumbmailSize);
+                imageList.ImageSize = new Size(ThumbnailSize, ThumbnailSize);
                 imageList.ColorDepth = ColorDepth.Depth32Bit;
                 imageList.TransparentColor = Color.White;
                 this.listImages.LargeImageList = imageList;
@@ -104,8 +104,8 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
                     {
                         //Large icon
                         {
-                            System.Drawing.Image thumbmail = NativeMethods.GetImageThumbnail(i, ThumbmailSize, ThumbmailSize, this._thumbnailBorderColor, System.Windows.Forms.VisualStyles.VerticalAlignment.Center);
-                            this.listImages.LargeImageList.Images.Add(thumbmail);
+                            System.Drawing.Image thumbnail = NativeMethods.GetImageThumbnail(i, ThumbnailSize, ThumbnailSize, this._thumbnailBorderColor, System.Windows.Forms.VisualStyles.VerticalAlignment.Center);
+                            this.listImages.LargeImageList.Images.Add(thumbnail);
                         }
                     }
                 }
@@ -254,7 +254,7 @@ namespace DataDynamics.Reports.ThemeEditor.Controls
         /// <summary>
         /// Thumbnail size.
         /// </summary>
-        const int ThumbmailSize = 100;
+        const int ThumbnailSize = 100;
 
         /// <summary>
         /// Gets and sets Images.
