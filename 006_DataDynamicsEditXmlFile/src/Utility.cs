@@ -67,9 +67,9 @@ namespace DataDynamics.EditXmlFile
 						// Flushes the held partial match in order. With "abc" sought and "abx"
 						// read, the marker is 2, so chars[0] and chars[1] are written, then the
 						// 'x'.
-						int z=sourceStringMarker;
+						int heldLength=sourceStringMarker;
 						for(;sourceStringMarker>0;sourceStringMarker--)
-							writer.Write(chars[z-sourceStringMarker]);
+							writer.Write(chars[heldLength-sourceStringMarker]);
 						// The character that broke the match may itself start a new one.
 						if(cFile==sourceString[0])
 						{
