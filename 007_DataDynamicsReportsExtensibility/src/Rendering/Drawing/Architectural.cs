@@ -87,18 +87,18 @@ namespace DataDynamics.Reports.Extensibility.Rendering.Drawing
         
         Triangle = 0x00000003,
         
-        NoAnchor = unchecked((int) 0x00000010),
+        NoAnchor = 0x00000010,
         
-        SquareAnchor = unchecked((int) 0x00000011),
+        SquareAnchor = 0x00000011,
         
-        RoundAnchor = unchecked((int) 0x00000012),
+        RoundAnchor = 0x00000012,
         
-        DiamondAnchor = unchecked((int) 0x00000013),
+        DiamondAnchor = 0x00000013,
         
-        ArrowAnchor = unchecked((int) 0x00000014),
+        ArrowAnchor = 0x00000014,
         
-        AnchorMask = unchecked((int) 0x000000f0),
-        Custom = unchecked((int) 0x000000ff),
+        AnchorMask = 0x000000f0,
+        Custom = 0x000000ff,
     }
     #endregion
 
