@@ -24,15 +24,15 @@ namespace InstallComponentsVS2005Toolbox
                 return -1;
             else
             {
-                string str = args[0];
-                if (string.IsNullOrEmpty(str))
+                string versionText = args[0];
+                if (string.IsNullOrEmpty(versionText))
                     return -2;
                 VSVersion vsVersion;
                 try
                 {
                     // Accepts the name "VS2005"/"VS2008" or the numeric value; an undefined number
                     // such as "5" also parses and is later treated as VS2008.
-                    vsVersion = (VSVersion)Enum.Parse(typeof(VSVersion), str);
+                    vsVersion = (VSVersion)Enum.Parse(typeof(VSVersion), versionText);
                 }
                 catch (ArgumentException)
                 {

@@ -60,7 +60,7 @@ namespace InstallComponentsVS2005Toolbox
             Solution2 sln = dte.Solution as Solution2;
             string projectTemplate = sln.GetProjectTemplate("WindowsApplication.zip", "CSharp");
 
-            Project project = sln.AddFromTemplate(projectTemplate, tempSolutionPath, "dummyproj", false);
+            sln.AddFromTemplate(projectTemplate, tempSolutionPath, "dummyproj", false);
         }
 
         private void AddNewProjectVS2008(DTE dte)
@@ -71,7 +71,7 @@ namespace InstallComponentsVS2005Toolbox
             Solution3 sln = dte.Solution as Solution3;
             string projectTemplate = sln.GetProjectTemplate("WindowsApplication.zip", "CSharp");
 
-            Project project = sln.AddFromTemplate(projectTemplate, tempSolutionPath, "dummyproj", false);
+            sln.AddFromTemplate(projectTemplate, tempSolutionPath, "dummyproj", false);
         }     
 
         /// <summary>
@@ -87,8 +87,7 @@ namespace InstallComponentsVS2005Toolbox
             if (type == null)
                 return;
 
-            DTE dte = null;
-            dte = (DTE)Activator.CreateInstance(type, true);
+            DTE dte = (DTE)Activator.CreateInstance(type, true);
             // The filter is registered only after the instance exists; calls made after this point
             // get retried while the IDE is busy.
             Register();
@@ -145,8 +144,7 @@ namespace InstallComponentsVS2005Toolbox
             if (type == null)
                 return;
 
-            DTE dte = null;
-            dte = (DTE)Activator.CreateInstance(type, true);
+            DTE dte = (DTE)Activator.CreateInstance(type, true);
             Register();
             Window wnd = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
             ToolBox tlbox = (ToolBox)wnd.Object;
