@@ -46,24 +46,24 @@ namespace SetupFileFixer
 		
 		private static StringCollection GetReports( string path )
 		{
-			StringCollection er = new StringCollection();
+			StringCollection reports = new StringCollection();
 			string[] dirs = Directory.GetDirectories( path );
 			foreach ( string dir in dirs )
 			{
-				StringCollection subDir = GetReports( dir );
-				foreach ( string f in subDir )
+				StringCollection subDirReports = GetReports( dir );
+				foreach ( string f in subDirReports )
 				{
-					er.Add ( f );
+					reports.Add ( f );
 				}
 				
 			}
 			// Subfolder results come before this folder's own files.
 			string[] files = Directory.GetFiles( path, "*.rds" );
-			er.AddRange( files );
+			reports.AddRange( files );
 			files = Directory.GetFiles( path, "*.rdlx" );
-			er.AddRange( files );
+			reports.AddRange( files );
 
-			return er;
+			return reports;
 			
 		}
 
