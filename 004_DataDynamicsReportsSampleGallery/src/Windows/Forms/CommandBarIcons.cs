@@ -11,10 +11,7 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 
 		static CommandBarIcons()
 		{
-			Bitmap bitmap = DataDynamics.Reports.SampleGallery.Properties.Resources.CommandBarIcons;
-			images = new Image[bitmap.Width / bitmap.Height];
-			for (int i = 0; i < images.Length; ++i)
-				images[i] = bitmap.Clone(new Rectangle(i * bitmap.Height, 0, bitmap.Height, bitmap.Height), bitmap.PixelFormat);
+			images = StandardMenuIcons.Slice(DataDynamics.Reports.SampleGallery.Properties.Resources.CommandBarIcons);
 		}
 
 		public static Color TransparentColor

@@ -9,19 +9,27 @@ namespace DataDynamics.Reports.SampleGallery.Windows.Forms
 	{
 		static StandardMenuIcons()
 		{
-		    Bitmap bitmap = DataDynamics.Reports.SampleGallery.Properties.Resources.StandardMenuIcons;
+			images = Slice(DataDynamics.Reports.SampleGallery.Properties.Resources.StandardMenuIcons);
+		}
+
+		/// <summary>
+		/// Cuts a strip into its square icons, left to right.
+		/// </summary>
+		internal static Image[] Slice(Bitmap bitmap)
+		{
 		    // Icon count is width divided by height; any leftover pixels at the right end are
 		    // dropped.
 		    int count = bitmap.Width / bitmap.Height;
-			images = new Image[count];
+			Image[] icons = new Image[count];
 			Rectangle r = new Rectangle(0, 0, bitmap.Height, bitmap.Height);
 			for(int i = 0; i < count; ++i)
 			{
                 // Each clone is a separate image, so callers get distinct instances that do not
                 // share bits with the strip.
-                images[i] = bitmap.Clone(r, bitmap.PixelFormat);
+                icons[i] = bitmap.Clone(r, bitmap.PixelFormat);
 			    r.X += bitmap.Height;
 			}
+			return icons;
 		}
 
 		private static Image[] images;
